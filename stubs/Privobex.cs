@@ -1,0 +1,23 @@
+// Stand-ins for BuildMaster's types.
+namespace Privobex.Diagnostics
+{
+    public enum MessageLevel { Debug, Information, Warning, Error }
+    public interface IMessage { MessageLevel Level { get; } string Message { get; } }
+    public interface IMessenger { void Initialize(); void Message(IMessage message); void Terminate(); }
+}
+
+namespace Privobex.BuildMaster.Configuration
+{
+    public static class CoreConfig { public static string BaseWorkingDirectory => "."; }
+}
+
+namespace PrivobexLib
+{
+    public static class SwitchExtensions { public static Switch<TIn, TOut> Switch<TIn, TOut>(this TIn value) => new(value, false, default); }
+    public record Switch<TIn, TOut>(TIn Value, bool Matched, TOut Result)
+    {
+        public Switch<TIn, TOut> Case(TIn value, TOut result) => Matched || !Equals(Value, value) ? this : new(Value, true, result);
+        public Switch<TIn, TOut> Default(TOut result) => Matched ? this : new(Value, true, result);
+        public TOut End() => Result;
+    }
+}
