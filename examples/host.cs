@@ -1,6 +1,6 @@
 #:project ../src
-using Privobex.BuildMaster.Diagnostics.Loupe;
-using Privobex.Diagnostics;
+using Inedo.BuildMaster.Diagnostics.Loupe;
+using Inedo.Diagnostics;
 
 IMessenger messenger = new LoupeMessenger();
 messenger.Initialize();

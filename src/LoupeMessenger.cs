@@ -1,10 +1,10 @@
 using System.IO;
 using Gibraltar.Agent;
-using Privobex.BuildMaster.Configuration;
-using Privobex.Diagnostics;
-using PrivobexLib;
+using Inedo.BuildMaster.Configuration;
+using Inedo.Diagnostics;
+using InedoLib;
 
-namespace Privobex.BuildMaster.Diagnostics.Loupe
+namespace Inedo.BuildMaster.Diagnostics.Loupe
 {
     public sealed class LoupeMessenger : IMessenger
     {

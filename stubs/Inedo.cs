@@ -1,17 +1,17 @@
 // Stand-ins for BuildMaster's types.
-namespace Privobex.Diagnostics
+namespace Inedo.Diagnostics
 {
     public enum MessageLevel { Debug, Information, Warning, Error }
     public interface IMessage { MessageLevel Level { get; } string Message { get; } }
     public interface IMessenger { void Initialize(); void Message(IMessage message); void Terminate(); }
 }
 
-namespace Privobex.BuildMaster.Configuration
+namespace Inedo.BuildMaster.Configuration
 {
     public static class CoreConfig { public static string BaseWorkingDirectory => "."; }
 }
 
-namespace PrivobexLib
+namespace InedoLib
 {
     public static class SwitchExtensions { public static Switch<TIn, TOut> Switch<TIn, TOut>(this TIn value) => new(value, false, default); }
     public record Switch<TIn, TOut>(TIn Value, bool Matched, TOut Result)
